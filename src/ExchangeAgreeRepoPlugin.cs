@@ -1,0 +1,25 @@
+using Hundsun.Framework.Api;
+using ZALRIREN.Framework.ThemeManagement;
+using ZALRIREN.Framework.DataCenter;
+using ZALRIREN.Framework.Core.Client;
+using ZALRIREN.Framework.Core.Messaging;
+using System.Windows.Controls;
+
+namespace ZALRIREN.Plugins.InstructionManage
+{
+    public class ExchangeAgreeRepoPlugin : OrderPluginBase
+    {
+        /// <summary>
+        /// A new view, with its own view model, is built on each call; nothing is cached here,
+        /// unlike ExchangePledgAgreeRepoPlugin.
+        /// </summary>
+        protected override Control ProvideView()
+        {
+            return new ExchangeAgreeRepoView(this);
+        }
+
+        public ExchangeAgreeRepoPlugin(Hundsun.Framework.Api.IContext context, ZALRIREN.Framework.ThemeManagement.IThemeManager themeManager, Hundsun.Framework.Api.ILoggerContext loggerContext, ZALRIREN.Framework.DataCenter.IDataCenterContext dataCenterContext) : base(context, themeManager, loggerContext, dataCenterContext)
+        {
+        }
+    }
+}

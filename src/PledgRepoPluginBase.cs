@@ -1,0 +1,42 @@
+using System;
+using Hundsun.Framework.Api;
+using ZALRIREN.Framework.ThemeManagement;
+using Hundsun.Framework.PluginBase;
+using ZALRIREN.Framework.DataCenter;
+using System.Windows.Controls;
+using ZALRIREN.Framework.Core.Client;
+using ZALRIREN.Framework.Core.Messaging;
+
+namespace ZALRIREN.Plugins.InstructionManage
+{
+    /// <summary>
+    /// Shared base holding the injected services that derived plugins and views read directly;
+    /// creation fails unless the user is authorized.
+    /// </summary>
+    public abstract class PledgRepoPluginBase : Plugin
+    {
+        internal readonly IContext _context;
+        internal readonly IThemeManager _themeManager;
+        internal readonly ILoggerContext _loggerContext;
+        internal readonly IDataCenterContext _dataCenterContext;
+
+        public PledgRepoPluginBase(IContext context, IThemeManager themeManager, ILoggerContext loggerContext, IDataCenterContext dataCenterContext)
+        {
+            _context = context;
+            _themeManager = themeManager;
+            _loggerContext = loggerContext;
+            _dataCenterContext = dataCenterContext;
+        }
+
+        protected override void OnCreated(object sender, EventArgs args)
+        {
+            base.OnCreated(sender, args);
+            // Runs after the base handler; throwing here stops the plugin from starting when
+            // VerifyAuthorization returns false.
+            if (!_context.VerifyAuthorization())
+            {
+                throw new InvalidOperationException("Please login the system before any operation");
+            }
+        }
+    }
+}
