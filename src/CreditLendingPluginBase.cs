@@ -1,5 +1,5 @@
 using System;
-using Hundsun.Framework.Api;
+using Alnonex.Framework.Api;
 using ZALRIREN.Framework.ThemeManagement;
 using Hundsun.Framework.PluginBase;
 using ZALRIREN.Framework.DataCenter;

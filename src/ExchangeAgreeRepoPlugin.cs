@@ -1,8 +1,6 @@
-using Hundsun.Framework.Api;
+using Alnonex.Framework.Api;
 using ZALRIREN.Framework.ThemeManagement;
 using ZALRIREN.Framework.DataCenter;
-using ZALRIREN.Framework.Core.Client;
-using ZALRIREN.Framework.Core.Messaging;
 using System.Windows.Controls;
 
 namespace ZALRIREN.Plugins.InstructionManage
@@ -18,7 +16,7 @@ namespace ZALRIREN.Plugins.InstructionManage
             return new ExchangeAgreeRepoView(this);
         }
 
-        public ExchangeAgreeRepoPlugin(Hundsun.Framework.Api.IContext context, ZALRIREN.Framework.ThemeManagement.IThemeManager themeManager, Hundsun.Framework.Api.ILoggerContext loggerContext, ZALRIREN.Framework.DataCenter.IDataCenterContext dataCenterContext) : base(context, themeManager, loggerContext, dataCenterContext)
+        public ExchangeAgreeRepoPlugin(Alnonex.Framework.Api.IContext context, ZALRIREN.Framework.ThemeManagement.IThemeManager themeManager, Alnonex.Framework.Api.ILoggerContext loggerContext, ZALRIREN.Framework.DataCenter.IDataCenterContext dataCenterContext) : base(context, themeManager, loggerContext, dataCenterContext)
         {
         }
     }

@@ -1,6 +1,5 @@
 using ZALRIREN.Framework.FCClientInfrastructure.Wpf;
 using ZALRIREN.Framework.FCClientInfrastructure;
-using Hundsun.AvalonDock.Bookmark;
 
 namespace ZALRIREN.Plugins.InstructionManage
 {

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Controls;
 using ZALRIREN.Framework.FCClientInfrastructure.Wpf;
 using ZALRIREN.Framework.Components;
-using ZALRIREN.Plugins.InstructionManage.Views.Sqdq;
-using Hundsun.AvalonDock.Bookmark;
 using ZALRIREN.Framework.Models;
 using System.Windows;
 using ZALRIREN.Framework.Core.Cache;

@@ -1,11 +1,10 @@
 using Hundsun.Framework.PluginBase;
 using ZALRIREN.Framework.ThemeManagement;
-using Hundsun.Framework.Api;
+using Alnonex.Framework.Api;
 using System;
 using System.Windows.Controls;
 using ZALRIREN.Framework.Components;
 using ZALRIREN.Framework.FCClientInfrastructure.PluginTheme;
-using Hundsun.AvalonDock.Bookmark;
 
 namespace ZALRIREN.Plugins.InstructionManage
 {
@@ -16,7 +15,7 @@ namespace ZALRIREN.Plugins.InstructionManage
         internal readonly ILoggerContext _loggerContext;
         internal readonly ZALRIREN.Framework.DataCenter.IDataCenterContext _dataCenterContext;
 
-        public ExchangePledgAgreeRepoPlugin(Hundsun.Framework.Api.IContext context, ZALRIREN.Framework.ThemeManagement.IThemeManager themeManager, Hundsun.Framework.Api.ILoggerContext loggerContext, ZALRIREN.Framework.DataCenter.IDataCenterContext dataCenterContext)
+        public ExchangePledgAgreeRepoPlugin(Alnonex.Framework.Api.IContext context, ZALRIREN.Framework.ThemeManagement.IThemeManager themeManager, Alnonex.Framework.Api.ILoggerContext loggerContext, ZALRIREN.Framework.DataCenter.IDataCenterContext dataCenterContext)
         {
             _context = context;
             _themeManager = themeManager;

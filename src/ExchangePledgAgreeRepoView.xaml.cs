@@ -1,7 +1,6 @@
 using ZALRIREN.Framework.FCClientInfrastructure;
 using ZALRIREN.Framework.FCClientInfrastructure.Wpf;
 using ZALRIREN.Framework.Components;
-using Hundsun.AvalonDock.Bookmark;
 
 namespace ZALRIREN.Plugins.InstructionManage
 {

@@ -1,13 +1,8 @@
 using System.Windows.Controls;
 using ZALRIREN.Framework.Components;
 using ZALRIREN.Framework.Core.Cache;
-using ZALRIREN.Plugins.InstructionManage.Views.Sqdq;
-using ZALRIREN.Plugins.InstructionManage.Views.OrderManage.Model;
-using Hundsun.Framework.Resources;
 using ZALRIREN.Framework.Models;
-using ZALRIREN.Framework.ControlHelpers;
 using ZALRIREN.Plugins.InstructionManage.Views.OrderManage;
-using Hundsun.AvalonDock.Bookmark;
 
 namespace ZALRIREN.Plugins.InstructionManage
 {

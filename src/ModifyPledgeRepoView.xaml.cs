@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using ZALRIREN.Framework.Components;
 using ZALRIREN.Framework.Core.Cache;
-using ZALRIREN.Framework.ControlHelpers;
 using ZALRIREN.Framework.Models;
 using ZALRIREN.Plugins.InstructionManage.Views.OrderManage;
 

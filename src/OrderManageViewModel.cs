@@ -8,10 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Hundsun.Framework.Utility;
-using ZALRIREN.Plugins.InstructionManage.Views.OrderManage.Model;
 using ZALRIREN.Framework.FCClientInfrastructure;
-using ZALRIREN.Framework.Resources;
-using ZALRIREN.Framework.Common;
 
 namespace ZALRIREN.Plugins.InstructionManage
 {

@@ -1,13 +1,11 @@
 using System;
-using Hundsun.Framework.Api;
+using Alnonex.Framework.Api;
 using ZALRIREN.Framework.ThemeManagement;
 using Hundsun.Framework.PluginBase;
 using ZALRIREN.Framework.DataCenter;
 using System.Windows.Controls;
 using ZALRIREN.Framework.Components;
 using ZALRIREN.Framework.Core.Cache;
-using ZALRIREN.Framework.Core.Client;
-using ZALRIREN.Framework.Core.Messaging;
 
 namespace ZALRIREN.Plugins.InstructionManage
 {

@@ -7,7 +7,6 @@ namespace ZALRIREN.Plugins.InstructionManage.Views.BondLending
     using Framework.FCClientInfrastructure;
     using ZALRIREN.Plugins.InstructionManage.ViewModels;
     using Alnonex.AvalonDock;
-    using Alnonex.Framework.Utility;
 
     /// <summary>
     /// Interaction logic for BondLendingView.xaml

@@ -7,7 +7,6 @@ namespace ZALRIREN.Plugins.InstructionManage.Views.CreditLending
     using Framework.FCClientInfrastructure;
     using ZALRIREN.Plugins.InstructionManage.ViewModels;
     using Alnonex.AvalonDock;
-    using Alnonex.Framework.Utility;
     using ZALRIREN.Framework.Models;
 
     /// <summary>
