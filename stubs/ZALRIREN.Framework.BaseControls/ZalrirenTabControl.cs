@@ -1,12 +1,13 @@
 // Stand-in for the client's control library (ZALRIREN.Framework.BaseControls), which is not to be had here.
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Input;
 
 namespace ZALRIREN.Framework.BaseControls
 {
     /// <summary>
-    /// A TabControl whose panel can be collapsed; the stand-in draws no collapse button, so
-    /// <see cref="Collapsed"/> is not raised here.
+    /// A TabControl whose panel can be collapsed; the stand-in draws no collapse button and
+    /// raises <see cref="Collapsed"/> when it is double-clicked.
     /// </summary>
     public class ZalrirenTabControl : TabControl
     {
@@ -23,6 +24,15 @@ namespace ZALRIREN.Framework.BaseControls
         {
             add { AddHandler(CollapsedEvent, value); }
             remove { RemoveHandler(CollapsedEvent, value); }
+        }
+
+        /// <summary>
+        /// Raises <see cref="Collapsed"/>.
+        /// </summary>
+        protected override void OnMouseDoubleClick(MouseButtonEventArgs e)
+        {
+            base.OnMouseDoubleClick(e);
+            RaiseEvent(new RoutedEventArgs(CollapsedEvent, this));
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the client's component library ZALRIREN.Framework.Components, which is not to be had here.
 using System;
 using System.Windows.Controls;
+using System.Windows.Data;
 using Alnonex.Framework.Api;
 using ZALRIREN.Framework.DataCenter;
 using ZALRIREN.Framework.Models;
@@ -54,11 +55,27 @@ namespace ZALRIREN.Framework.Components
 
     /// <summary>
     /// The bid and offer component, showing the quotes of <see cref="ProductInfo"/>; the stand-in
-    /// draws nothing.
+    /// shows the product's code.
     /// </summary>
     public class CompBidOffer : UserControl
     {
-        public QuoteProductInfo ProductInfo { get; set; }
+        private readonly TextBlock _code = new TextBlock();
+        private QuoteProductInfo _productInfo;
+
+        public CompBidOffer()
+        {
+            Content = _code;
+        }
+
+        public QuoteProductInfo ProductInfo
+        {
+            get { return _productInfo; }
+            set
+            {
+                _productInfo = value;
+                _code.Text = value?.Code;
+            }
+        }
     }
 
     /// <summary>
@@ -70,10 +87,18 @@ namespace ZALRIREN.Framework.Components
     }
 
     /// <summary>
-    /// The bond positions component; the stand-in draws nothing.
+    /// The bond positions component; the stand-in shows the id of the portfolio whose positions
+    /// it would show.
     /// </summary>
     public class CompBondPosition : UserControl
     {
+        private readonly TextBlock _portfolioId = new TextBlock();
+
+        public CompBondPosition()
+        {
+            Content = _portfolioId;
+        }
+
         public void InitViewModel(IDataCenterContext dataCenterContext, ILoggerContext loggerContext, string name)
         {
         }
@@ -83,15 +108,12 @@ namespace ZALRIREN.Framework.Components
         /// </summary>
         public void OnCombiUnitChanged(int? portfolioId)
         {
+            _portfolioId.Text = portfolioId?.ToString();
         }
     }
 
     // Components that the stand-in draws nothing of.
     public class CompCashAvailable : UserControl
-    {
-    }
-
-    public class CompBondBaseInfo : UserControl
     {
     }
 
@@ -119,11 +141,45 @@ namespace ZALRIREN.Framework.Components
     {
     }
 
-    public class CompBondOrderDetail : UserControl
+    /// <summary>
+    /// A bond's base information: the stand-in shows the security_code and market_no of the
+    /// BondBaseInfo of the view model it inherits, and nothing while that is null.
+    /// </summary>
+    public class CompBondBaseInfo : UserControl
+    {
+        public CompBondBaseInfo()
+        {
+            var securityCode = new TextBlock();
+            securityCode.SetBinding(TextBlock.TextProperty, new Binding("BondBaseInfo.security_code"));
+            var marketNo = new TextBlock();
+            marketNo.SetBinding(TextBlock.TextProperty, new Binding("BondBaseInfo.market_no") { StringFormat = " {0}" });
+            Content = new StackPanel { Orientation = Orientation.Horizontal, Children = { securityCode, marketNo } };
+        }
+    }
+
+    /// <summary>
+    /// An order's detail: the stand-in shows the businType and orderStatus of the order that is
+    /// its data context.
+    /// </summary>
+    public abstract class CompOrderDetailBase : UserControl
+    {
+        protected CompOrderDetailBase()
+        {
+            var detail = new TextBlock();
+            detail.SetBinding(TextBlock.TextProperty, new MultiBinding
+            {
+                StringFormat = "businType {0}, orderStatus {1}",
+                Bindings = { new Binding("businType"), new Binding("orderStatus") },
+            });
+            Content = detail;
+        }
+    }
+
+    public class CompBondOrderDetail : CompOrderDetailBase
     {
     }
 
-    public class CompPledgeRepoOrderDetail : UserControl
+    public class CompPledgeRepoOrderDetail : CompOrderDetailBase
     {
     }
 }
