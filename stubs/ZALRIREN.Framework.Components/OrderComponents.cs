@@ -60,7 +60,6 @@ namespace ZALRIREN.Framework.Components
     public class CompBidOffer : UserControl
     {
         private readonly TextBlock _code = new TextBlock();
-        private QuoteProductInfo _productInfo;
 
         public CompBidOffer()
         {
@@ -69,12 +68,7 @@ namespace ZALRIREN.Framework.Components
 
         public QuoteProductInfo ProductInfo
         {
-            get { return _productInfo; }
-            set
-            {
-                _productInfo = value;
-                _code.Text = value?.Code;
-            }
+            set { _code.Text = value?.Code; }
         }
     }
 
