@@ -9,11 +9,6 @@ namespace ZALRIREN.Plugins.InstructionManage
     /// </summary>
     public partial class ExchangePledgAgreeRepoView : FCLayoutPluginBase
     {
-        /// <summary>
-        /// Counts SelectedBondChanged events since construction; its parity picks the product code
-        /// handed to the bid component.
-        /// </summary>
-        private int _count = 0;
         private ExchangePledgAgreeRepoPlugin _plugin;
         public ExchangePledgAgreeRepoView(ExchangePledgAgreeRepoPlugin plugin)
         {
@@ -23,17 +18,8 @@ namespace ZALRIREN.Plugins.InstructionManage
             compExchangePledgAgreeRepoCreateOrder.SelectedBondChanged += (s, e) =>
             {
                 var model = e.Value;
-                _count++;
-                // The first, third and other odd-numbered events set "000"; even-numbered events
-                // set "600".
-                if (_count % 2 == 0)
-                {
-                    bid.ProductInfo = new QuoteProductInfo() { Code = "600" };
-                }
-                else
-                {
-                    bid.ProductInfo = new QuoteProductInfo() { Code = "000" };
-                }
+                // The bid component quotes the bond that was selected.
+                bid.ProductInfo = new QuoteProductInfo() { Code = model.security_code };
             };
         }
     }

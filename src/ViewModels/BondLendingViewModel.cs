@@ -161,7 +161,7 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                     }, ServiceFunctions.RequestBondBaseInfoFtor);
             }, res =>
             {
-                // On success with a null or non-single result, the earlier bond stays shown and
+                // On success with a null or non-single result, the shown bond is cleared and
                 // nothing is logged.
                 if (res.error_code == ResponseCodeUtil.RESPONSE_SUCCESS_CODE)
                 {
@@ -176,9 +176,10 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                 }
                 else
                 {
-                    // On failure the previous bond stays shown; only a debug line is written.
+                    // On failure the shown bond is cleared; only a debug line is written.
                     _plugin._loggerContext.DefaultLogger.Debug("BondTradeViewModel OnElementsChooseBond " + res.error_info);
                 }
+                BondBaseInfo = null;
             });
         }
     }

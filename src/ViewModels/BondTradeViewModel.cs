@@ -123,13 +123,13 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
             }, res =>
             {
                 // An error code of "0" marks success; any other code only writes error_info to the
-                // debug log and keeps the bond details that were shown before.
+                // debug log and clears the bond details that were shown before.
+                BondBaseInfo = null;
                 if (res.error_code == "0")
                 {
                     if (res is ServerResponseSingleData<Bond> resData)
                     {
-                        // A successful reply with no result leaves the previous bond's details in
-                        // place rather than clearing them.
+                        // A successful reply with no result leaves the bond's details cleared.
                         if (resData.result != null)
                             BondBaseInfo = resData.result;
                     }

@@ -172,7 +172,7 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                     }, ServiceFunctions.RequestBondBaseInfoFtor);
             }, res =>
             {
-                // A success without a Bond result keeps the previous bond and logs nothing.
+                // A success without a Bond result clears the shown bond and logs nothing.
                 if (res.error_code == ResponseCodeUtil.RESPONSE_SUCCESS_CODE)
                 {
                     if (res is ServerResponseSingleData<Bond> response)
@@ -186,9 +186,10 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                 }
                 else
                 {
-                    // On failure the old bond is kept and only a debug line is logged.
+                    // On failure the shown bond is cleared and only a debug line is logged.
                     _plugin._loggerContext.DefaultLogger.Debug("BondTradeViewModel OnElementsChooseBond " + res.error_info);
                 }
+                BondBaseInfo = null;
             });
         }
     }

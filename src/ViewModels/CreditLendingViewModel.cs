@@ -171,7 +171,7 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                     }, ServiceFunctions.RequestBondBaseInfoFtor);
             }, res =>
             {
-                // A success with no Bond result leaves the previous bond in place without logging.
+                // A success with no Bond result clears the shown bond without logging.
                 if (res.error_code == ResponseCodeUtil.RESPONSE_SUCCESS_CODE)
                 {
                     if (res is ServerResponseSingleData<Bond> response)
@@ -185,9 +185,10 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                 }
                 else
                 {
-                    // Failures keep the old bond and are logged at debug level only.
+                    // Failures clear the shown bond and are logged at debug level only.
                     _plugin._loggerContext.DefaultLogger.Debug("BondTradeViewModel OnElementsChooseBond " + res.error_info);
                 }
+                BondBaseInfo = null;
             });
         }
     }

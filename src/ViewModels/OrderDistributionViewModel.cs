@@ -113,8 +113,13 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
         /// <param name="marketNo">市场</param>
         private void OnElementsChooseBond(string securityCode, int marketNo)
         {
-            // No null or zero check, unlike the other screens, so every choice queries the
-            // service. Only the main window shows loading.
+            // A null code or market 0 clears the shown bond instead of querying. Only the main
+            // window shows loading.
+            if (securityCode == null || marketNo == 0)
+            {
+                BondBaseInfo = null;
+                return;
+            }
             this.BusyAndServiceExecute(_plugin._dataCenterContext, Framework.FCClientInfrastructure.Wpf.FunctionLoadingType.MainWindowLoading, p =>
             {
                 return p.MarketDataService.QueryResponseSingleData<QueryBondBaseFtorInfoReq, Bond>(
@@ -125,7 +130,7 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                     }, ServiceFunctions.RequestBondBaseInfoFtor);
             }, res =>
             {
-                // A success without a Bond result keeps the previous bond silently.
+                // A success without a Bond result clears the shown bond silently.
                 if (res.error_code == ResponseCodeUtil.RESPONSE_SUCCESS_CODE)
                 {
                     if (res is ServerResponseSingleData<Bond> response)
@@ -139,9 +144,10 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                 }
                 else
                 {
-                    // Failures keep the old bond and are logged at debug level only.
+                    // Failures clear the shown bond and are logged at debug level only.
                     _plugin._loggerContext.DefaultLogger.Debug("BondTradeViewModel OnElementsChooseBond " + res.error_info);
                 }
+                BondBaseInfo = null;
             });
         }
     }
