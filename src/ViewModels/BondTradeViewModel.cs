@@ -3,6 +3,7 @@ using System.Collections.ObjectModel;
 using ZALRIREN.Framework.Components;
 using ZALRIREN.Framework.DataCenter;
 using ZALRIREN.Framework.DataCenter.Service;
+using ZALRIREN.Framework.FCClientInfrastructure.Response;
 using ZALRIREN.Framework.FCClientInfrastructure.Utility.Request;
 using ZALRIREN.Framework.FCClientInfrastructure.Wpf;
 using ZALRIREN.Framework.Models;
@@ -89,7 +90,7 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
         {
             return new BondPositionReq()
             {
-                portfolioId = portfolioId == null ? null : (long?)portfolioId.Value,
+                portfolioId = portfolioId,
                 PageNo = 1,
                 PageSize = 100000
             };
@@ -122,10 +123,10 @@ namespace ZALRIREN.Plugins.InstructionManage.ViewModels
                         }, ServiceFunctions.SINGLE_TABLE_QUERY_BOND_BASE_INFO);
             }, res =>
             {
-                // An error code of "0" marks success; any other code only writes error_info to the
-                // debug log and clears the bond details that were shown before.
+                // Any code other than RESPONSE_SUCCESS_CODE only writes error_info to the debug log
+                // and clears the bond details that were shown before.
                 BondBaseInfo = null;
-                if (res.error_code == "0")
+                if (res.error_code == ResponseCodeUtil.RESPONSE_SUCCESS_CODE)
                 {
                     if (res is ServerResponseSingleData<Bond> resData)
                     {
