@@ -17,9 +17,8 @@ namespace ZALRIREN.Plugins.InstructionManage
             Init(_plugin.Id, _plugin._context.UserCode, dockingManager);
             compExchangePledgAgreeRepoCreateOrder.SelectedBondChanged += (s, e) =>
             {
-                var model = e.Value;
                 // The bid component quotes the bond that was selected.
-                bid.ProductInfo = new QuoteProductInfo() { Code = model.security_code };
+                bid.ProductInfo = new QuoteProductInfo() { Code = e.Value.security_code };
             };
         }
     }
