@@ -16,7 +16,7 @@ namespace ZALRIREN.Plugins.InstructionManage
             return new ExchangeAgreeRepoView(this);
         }
 
-        public ExchangeAgreeRepoPlugin(Alnonex.Framework.Api.IContext context, ZALRIREN.Framework.ThemeManagement.IThemeManager themeManager, Alnonex.Framework.Api.ILoggerContext loggerContext, ZALRIREN.Framework.DataCenter.IDataCenterContext dataCenterContext) : base(context, themeManager, loggerContext, dataCenterContext)
+        public ExchangeAgreeRepoPlugin(IContext context, IThemeManager themeManager, ILoggerContext loggerContext, IDataCenterContext dataCenterContext) : base(context, themeManager, loggerContext, dataCenterContext)
         {
         }
     }

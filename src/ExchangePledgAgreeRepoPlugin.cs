@@ -15,7 +15,7 @@ namespace ZALRIREN.Plugins.InstructionManage
         internal readonly ILoggerContext _loggerContext;
         internal readonly ZALRIREN.Framework.DataCenter.IDataCenterContext _dataCenterContext;
 
-        public ExchangePledgAgreeRepoPlugin(Alnonex.Framework.Api.IContext context, ZALRIREN.Framework.ThemeManagement.IThemeManager themeManager, Alnonex.Framework.Api.ILoggerContext loggerContext, ZALRIREN.Framework.DataCenter.IDataCenterContext dataCenterContext)
+        public ExchangePledgAgreeRepoPlugin(IContext context, IThemeManager themeManager, ILoggerContext loggerContext, ZALRIREN.Framework.DataCenter.IDataCenterContext dataCenterContext)
         {
             _context = context;
             _themeManager = themeManager;
